@@ -33,39 +33,39 @@ public class tanitim : MonoBehaviour
 			// that is 960x1600.
 			float num = Screen.width - Screen.width / 9f;
 			pixelInset.width = (num);
-			Rect rect2 = tanitimTexture.pixelInset = pixelInset;
+			tanitimTexture.pixelInset = pixelInset;
 			pixelInset = tanitimTexture.pixelInset;
 			num = Screen.height / 1.2f;
 			pixelInset.height = (num);
-			Rect rect4 = tanitimTexture.pixelInset = pixelInset;
+			tanitimTexture.pixelInset = pixelInset;
 			pixelInset = tanitimTexture.pixelInset;
 			// Centering reads the width and height just written back, so the size must be set
 			// first.
 			num = (Screen.width - tanitimTexture.pixelInset.width) / 2f;
 			pixelInset.x = (num);
-			Rect rect6 = tanitimTexture.pixelInset = pixelInset;
+			tanitimTexture.pixelInset = pixelInset;
 			pixelInset = tanitimTexture.pixelInset;
 			// The extra 10 pixels lower the promotion a little below center, and the close button
 			// in OnGUI uses the same offset.
 			num = (Screen.height - tanitimTexture.pixelInset.height) / 2f - 10f;
 			pixelInset.y = (num);
-			Rect rect8 = tanitimTexture.pixelInset = pixelInset;
+			tanitimTexture.pixelInset = pixelInset;
 			pixelInset = dokunTexture.pixelInset;
 			num = Screen.width - Screen.width / 11.5f;
 			pixelInset.width = (num);
-			Rect rect10 = dokunTexture.pixelInset = pixelInset;
+			dokunTexture.pixelInset = pixelInset;
 			pixelInset = dokunTexture.pixelInset;
 			int num2 = Screen.height;
 			pixelInset.height = (num2);
-			Rect rect12 = dokunTexture.pixelInset = pixelInset;
+			dokunTexture.pixelInset = pixelInset;
 			pixelInset = dokunTexture.pixelInset;
 			float num3 = 0.5f;
 			pixelInset.x = (num3);
-			Rect rect14 = dokunTexture.pixelInset = pixelInset;
+			dokunTexture.pixelInset = pixelInset;
 			pixelInset = dokunTexture.pixelInset;
 			float num4 = 0.5f;
 			pixelInset.y = (num4);
-			Rect rect16 = dokunTexture.pixelInset = pixelInset;
+			dokunTexture.pixelInset = pixelInset;
 		}
 		else
 		{
