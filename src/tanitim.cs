@@ -84,11 +84,8 @@ public class tanitim : MonoBehaviour
 		{
 			if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
 			{
-				int num = 0;
-				Touch[] touches = Input.touches;
-				for (int num2 = touches.Length; num < num2; num++)
+				foreach (Touch touch in Input.touches)
 				{
-					Touch touch = touches[num];
 					if (dokunTexture.HitTest(touch.position) && touch.phase == TouchPhase.Began)
 					{
 						tanitimTexture.active = false;

@@ -12,11 +12,8 @@ public class z_kamyonindir : MonoBehaviour
 	{
 		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
 		{
-			int num = 0;
-			Touch[] touches = Input.touches;
-			for (int num2 = touches.Length; num < num2; num++)
+			foreach (Touch touch in Input.touches)
 			{
-				Touch touch = touches[num];
 				// Only a touch that begins on this object's texture counts, so a drag onto it does
 				// nothing.
 				if (guiTexture.HitTest(touch.position) && touch.phase == TouchPhase.Began)
